@@ -114,11 +114,17 @@ namespace torneTec.SceneEditorCOM
         }
 
         /// <summary>
-        /// Only finalization is suppressed; no sink is unadvised and the connection point is not
-        /// released here.
+        /// Unadvises every sink and releases the connection point, then suppresses finalization.
         /// </summary>
         public void Dispose() 
         {
+            if (m_ConnectionPoint != null)
+            {
+                foreach (_SceneEditorCOMEvents_SinkHelper aSinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+            }
             System.GC.SuppressFinalize(this);
         }
     }
