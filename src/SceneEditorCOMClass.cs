@@ -96,8 +96,7 @@ namespace torneTec.SceneEditorCOM
                 m_wkConnectionPointContainer.Target).FindConnectionPoint
                 (ref aGUID, out aConnectionPoint); 
 
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)
-                aConnectionPoint;
+            m_ConnectionPoint = aConnectionPoint;
 
             // The sink list is created only after the connection point is found, so a failed
             // lookup leaves it null.
